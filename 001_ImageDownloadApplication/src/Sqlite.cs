@@ -33,6 +33,7 @@ namespace ImageDownloadApplication
 
         public Sqlite()
         {
+            firstRun();
         }
 
         private void firstRun()
@@ -117,6 +118,11 @@ namespace ImageDownloadApplication
                 {
                     Command.ExecuteNonQuery();
                 }
+
+                using (SQLiteCommand Command = new SQLiteCommand("CREATE TABLE IF NOT EXISTS `eachversion` (`name` TEXT,`version` INTEGER);", conn))
+                {
+                    Command.ExecuteNonQuery();
+                }
             }
         }
 
@@ -159,12 +165,12 @@ namespace ImageDownloadApplication
                         {
                             if (getKeyName.Equals("newversion"))
                             {
-                                keyValue[0] = reader.GetString(0);
+                                keyValue[0] = reader.GetInt32(0)+"";
                                 return keyValue;
                             }
                             else if (getKeyName.Equals("nowversion"))
                             {
-                                keyValue[1] = reader.GetString(1);
+                                keyValue[1] = reader.GetInt32(1)+"";
                                 return keyValue;
                             }
                             else if (getKeyName.Equals("newfile"))

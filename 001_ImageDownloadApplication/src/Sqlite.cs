@@ -577,25 +577,25 @@ namespace ImageDownloadApplication
                         {
                             keyValue[0] = reader.GetInt32(0) + "";
                             keyValue[1] = reader.GetString(1);
-                            keyValue[2] = reader.GetInt32(2) + "";
-                            keyValue[3] = reader.GetString(3);
-                            keyValue[4] = reader.GetInt32(4) + "";
-                            keyValue[5] = reader.GetInt32(5) + "";
-                            keyValue[6] = reader.GetInt32(6) + "";
-                            keyValue[7] = reader.GetInt32(7) + "";
-                            keyValue[8] = reader.GetString(8);
-                            keyValue[9] = reader.GetString(9);
-                            keyValue[10] = reader.GetString(10);
-                            keyValue[11] = reader.GetString(11);
-                            keyValue[12] = reader.GetString(12);
-                            keyValue[13] = reader.GetString(13);
-                            keyValue[14] = reader.GetString(14);
-                            keyValue[15] = reader.GetInt32(15) + "";
-                            keyValue[16] = reader.GetString(16);
-                            keyValue[17] = reader.GetString(17);
-                            keyValue[18] = reader.GetString(18);
-                            keyValue[19] = reader.GetString(19);
-                            keyValue[20] = reader.GetString(20);
+                            keyValue[2] = reader.GetValue(2) + "";
+                            keyValue[3] = reader.GetValue(3) + "";
+                            keyValue[4] = reader.GetValue(4) + "";
+                            keyValue[5] = reader.GetValue(5) + "";
+                            keyValue[6] = reader.GetValue(6) + "";
+                            keyValue[7] = reader.GetValue(7) + "";
+                            keyValue[8] = reader.GetFieldAffinity(8) == TypeAffinity.Text ? reader.GetString(8) : reader.GetValue(8) + "";
+                            keyValue[9] = reader.GetValue(9) + "";
+                            keyValue[10] = reader.GetValue(10) + "";
+                            keyValue[11] = reader.GetValue(11) + "";
+                            keyValue[12] = reader.GetValue(12) + "";
+                            keyValue[13] = reader.GetFieldAffinity(13) == TypeAffinity.Text ? reader.GetString(13) : reader.GetValue(13) + "";
+                            keyValue[14] = reader.GetValue(14) + "";
+                            keyValue[15] = reader.GetValue(15) + "";
+                            keyValue[16] = reader.GetValue(16) + "";
+                            keyValue[17] = reader.GetValue(17) + "";
+                            keyValue[18] = reader.GetValue(18) + "";
+                            keyValue[19] = reader.GetValue(19) + "";
+                            keyValue[20] = reader.GetValue(20) + "";
                         }
                     }
                 }
@@ -667,8 +667,9 @@ namespace ImageDownloadApplication
             using (SQLiteConnection conn = new SQLiteConnection(pageExtractor + database + ".db"))
             {
                 conn.Open();
-                using (SQLiteCommand Command = new SQLiteCommand("SELECT * FROM `URLs` WHERE `URL_Hashcode` = " + url.GetHashCode() + ";", conn))
+                using (SQLiteCommand Command = new SQLiteCommand("SELECT * FROM `URLs` WHERE `URL_Hashcode` = " + url.GetHashCode() + " AND `URL` = @url;", conn))
                 {
+                    Command.Parameters.AddWithValue("@url", url);
                     using (SQLiteDataReader reader = Command.ExecuteReader())
                     {
                         if (!reader.Read())

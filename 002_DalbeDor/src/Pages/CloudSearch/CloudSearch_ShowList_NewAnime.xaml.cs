@@ -38,11 +38,16 @@ namespace DalbeDor.Pages.CloudSearch
         }
 
         /// <summary>
-        /// ModernUI calls this each time the page is shown. A repeat visit on the same day rewrites
-        /// identical values, so it changes nothing.
+        /// ModernUI calls this each time the page is shown, on the same page instance, so the mark
+        /// left by an earlier day is cleared before today's is set.
         /// </summary>
         public void OnNavigatedTo(FirstFloor.ModernUI.Windows.Navigation.NavigationEventArgs e)
         {
+            foreach (TextBlock textBlock_Day in new TextBlock[] { textBlock_Monday, textBlock_Tuesday, textBlock_Wednesday, textBlock_Thursday, textBlock_Friday, textBlock_Saturday, textBlock_Sunday })
+            {
+                textBlock_Day.ClearValue(TextBlock.ForegroundProperty);
+                textBlock_Day.Text = textBlock_Day.Text.Replace("（今日）", "");
+            }
             // DateTime.Now is local time, so the marked day follows the machine's clock and time
             // zone when the page is shown, not when it was built.
             switch (System.DateTime.Now.DayOfWeek)

@@ -500,7 +500,7 @@ namespace ImageDownloadApplication
             }
         }
 
-        public void insertPageExtractorTotal(String database, String IP, String user, String password)
+        public void insertPageExtractorTotal(String tableName, String IP, String user, String password)
         {
             using(SQLiteConnection conn = new SQLiteConnection(pageExtractor + "pageExtractor_Total.db"))
             {
@@ -514,7 +514,7 @@ namespace ImageDownloadApplication
             using (SQLiteConnection conn = new SQLiteConnection(pageExtractor + "pageExtractor_Total.db"))
             {
                 conn.Open();
-                using (SQLiteCommand Command = new SQLiteCommand("INSERT INTO " + database + " (`id`,`database_IP`,`database_User`,`database_Password`) VALUES (NULL,@IP,@user,@password);", conn))
+                using (SQLiteCommand Command = new SQLiteCommand("INSERT INTO " + tableName + " (`id`,`database_IP`,`database_User`,`database_Password`) VALUES (NULL,@IP,@user,@password);", conn))
                 {
                     Command.Parameters.AddWithValue("@IP", IP ?? "");
                     Command.Parameters.AddWithValue("@user", user ?? "");

@@ -12,7 +12,7 @@ namespace DalbeDor.Pages.CloudSearch
 
     [Export]
     [Content("CloudSearch_ShowList_NewAnime")]
-    public partial class CloudSearch_ShowList_NewAnime : System.Windows.Controls.UserControl, FirstFloor.ModernUI.Windows.IContent
+    public partial class CloudSearch_ShowList_NewAnime : UserControl, FirstFloor.ModernUI.Windows.IContent
     {
         /// <summary>
         /// InitializeComponent assigns the named textBlock fields. They are null until it runs, and
@@ -50,7 +50,7 @@ namespace DalbeDor.Pages.CloudSearch
             }
             // DateTime.Now is local time, so the marked day follows the machine's clock and time
             // zone when the page is shown, not when it was built.
-            switch (System.DateTime.Now.DayOfWeek)
+            switch (DateTime.Now.DayOfWeek)
             {
                 case DayOfWeek.Monday:
                     textBlock_Monday.Foreground = Brushes.Red;
